@@ -38,6 +38,8 @@ namespace UnityEngine
             return gameObject;
         }
 
+        /// <summary>One frame: Awake and Start on new behaviours, FixedUpdate, the physics step,
+        /// Update, coroutines, destroys that are due, then a pending scene load.</summary>
         public static void Tick(float deltaTime)
         {
             Time.deltaTime = deltaTime;
