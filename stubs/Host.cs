@@ -105,8 +105,7 @@ namespace UnityEngine
 
         static List<MonoBehaviour> Behaviours() => All<MonoBehaviour>().Where(b => b.enabled).ToList();
 
-        static List<T> All<T>(GameObject only = null) where T : Component =>
-            (only != null ? new List<GameObject> { only } : objects).Where(o => !o.Gone).SelectMany(o => o.components.OfType<T>()).ToList();
+        static List<T> All<T>() where T : Component => objects.SelectMany(o => o.components.OfType<T>()).ToList();
 
         /// <summary>Calls a message method by its name, as Unity finds the private ones too.</summary>
         static void Send(MonoBehaviour b, string message, object argument = null)
@@ -117,7 +116,7 @@ namespace UnityEngine
             m.Invoke(b, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : new[] { argument }, null);
         }
 
-        static void SendAll(GameObject to, string message, object argument) => All<MonoBehaviour>(to).ForEach(b => Send(b, message, argument));
+        static void SendAll(GameObject to, string message, object argument) => to.components.OfType<MonoBehaviour>().ToList().ForEach(b => Send(b, message, argument));
 
         static void Kill(Object obj)
         {

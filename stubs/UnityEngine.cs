@@ -69,7 +69,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 
-        public static GameObject FindGameObjectWithTag(string tag) => Host.objects.FirstOrDefault(o => !o.Gone && o.tag == tag);
+        public static GameObject FindGameObjectWithTag(string tag) => Host.objects.FirstOrDefault(o => o.tag == tag);
     }
 
     public class Component : Object
