@@ -140,7 +140,7 @@ public class EnemyManagerLevel3 : MonoBehaviour {
 
 
 
-            for (int i = 0; i < (spawnPoints.Length); i++)
+            for (int i = 0; i < 6; i++)
             {
                 Instantiate(enemy2, spawnPoints2[i].position, spawnPoints2[i].rotation);
             }
@@ -204,7 +204,7 @@ public class EnemyManagerLevel3 : MonoBehaviour {
         {
 
 
-            for (int i = 0; i < (spawnPoints.Length); i++)
+            for (int i = 0; i < 6; i++)
             {
                 Instantiate(enemy2, spawnPoints2[i].position, spawnPoints2[i].rotation);
             }

@@ -33,6 +33,20 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void Level3RedWavesComeOnlyAtTheSixMarkedSpotsWhenThereAreMoreSpawnPoints()
+    {
+        Load(4);
+        Scenes.Player.tag = "Untagged";
+        var oleadas = (EnemyManagerLevel3)Scenes.Oleadas;
+        oleadas.spawnPoints = oleadas.spawnPoints.Concat(oleadas.spawnPoints).ToArray();
+        foreach (var (segundo, rojos) in new[] { (8, 6), (16, 12) })
+        {
+            RunUntil(() => Scenes.Tiempo.text == "Tiempo: " + segundo);
+            Assert.Equal(rojos, Host.objects.Count(o => o.GetComponent<EnemyMovement>()?.puntos == 20));
+        }
+    }
+
+    [Fact]
     public void EnemyChasesAndDestroysPlayerLeavingExplosionAndScoresWhenDestroyed()
     {
         Load(2);
