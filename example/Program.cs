@@ -47,7 +47,7 @@ return 0;
 
 void PrintMenu()
 {
-    for (int n = 1; n <= 5; n++)
+    for (int n = 1; n <= 8; n++)
     {
         bool abierto = n == 1 || Scenes.Get<Button>(Scenes.Niveles, "ButtonL" + n).enabled;
         string estrellas = "";

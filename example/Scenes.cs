@@ -32,7 +32,7 @@ public static class Scenes
         menu.AddComponent<Inicio>();
         menu.AddComponent<ControlAds>();
         Niveles = menu.AddComponent<DesbloquearNiveles>();
-        for (int n = 1; n <= 5; n++)
+        for (int n = 1; n <= 8; n++)
         {
             for (int e = 1; e <= 3; e++)
             {

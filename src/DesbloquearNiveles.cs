@@ -156,5 +156,83 @@ public class DesbloquearNiveles : MonoBehaviour {
                 N5E3_On.enabled = true;
             }
         }
+
+        /* ------------------------------  NIVEL 5 -------------------------------*/
+        //Mostrar de acuerdo al maximo puntaje del nivel 5
+        if (MaxPuntosN5 >= ObjetivosNiveles.Nivel_Objetivo[4, 0])
+        {
+            ButtonL6.GetComponent<Image>().sprite = N6_Habilitado;
+            ButtonL6.enabled = true;
+            N6E1_Off.enabled = true;
+            N6E2_Off.enabled = true;
+            N6E3_Off.enabled = true;
+            if (MaxPuntosN6 >= ObjetivosNiveles.Nivel_Objetivo[5, 0])
+            {
+                N6E1_Off.enabled = false;
+                N6E1_On.enabled = true;
+            }
+            if (MaxPuntosN6 >= ObjetivosNiveles.Nivel_Objetivo[5, 1])
+            {
+                N6E2_Off.enabled = false;
+                N6E2_On.enabled = true;
+            }
+            if (MaxPuntosN6 >= ObjetivosNiveles.Nivel_Objetivo[5, 2])
+            {
+                N6E3_Off.enabled = false;
+                N6E3_On.enabled = true;
+            }
+        }
+
+        /* ------------------------------  NIVEL 6 -------------------------------*/
+        //Mostrar de acuerdo al maximo puntaje del nivel 6
+        if (MaxPuntosN6 >= ObjetivosNiveles.Nivel_Objetivo[5, 0])
+        {
+            ButtonL7.GetComponent<Image>().sprite = N7_Habilitado;
+            ButtonL7.enabled = true;
+            N7E1_Off.enabled = true;
+            N7E2_Off.enabled = true;
+            N7E3_Off.enabled = true;
+            if (MaxPuntosN7 >= ObjetivosNiveles.Nivel_Objetivo[6, 0])
+            {
+                N7E1_Off.enabled = false;
+                N7E1_On.enabled = true;
+            }
+            if (MaxPuntosN7 >= ObjetivosNiveles.Nivel_Objetivo[6, 1])
+            {
+                N7E2_Off.enabled = false;
+                N7E2_On.enabled = true;
+            }
+            if (MaxPuntosN7 >= ObjetivosNiveles.Nivel_Objetivo[6, 2])
+            {
+                N7E3_Off.enabled = false;
+                N7E3_On.enabled = true;
+            }
+        }
+
+        /* ------------------------------  NIVEL 7 -------------------------------*/
+        //Mostrar de acuerdo al maximo puntaje del nivel 7
+        if (MaxPuntosN7 >= ObjetivosNiveles.Nivel_Objetivo[6, 0])
+        {
+            ButtonL8.GetComponent<Image>().sprite = N8_Habilitado;
+            ButtonL8.enabled = true;
+            N8E1_Off.enabled = true;
+            N8E2_Off.enabled = true;
+            N8E3_Off.enabled = true;
+            if (MaxPuntosN8 >= ObjetivosNiveles.Nivel_Objetivo[7, 0])
+            {
+                N8E1_Off.enabled = false;
+                N8E1_On.enabled = true;
+            }
+            if (MaxPuntosN8 >= ObjetivosNiveles.Nivel_Objetivo[7, 1])
+            {
+                N8E2_Off.enabled = false;
+                N8E2_On.enabled = true;
+            }
+            if (MaxPuntosN8 >= ObjetivosNiveles.Nivel_Objetivo[7, 2])
+            {
+                N8E3_Off.enabled = false;
+                N8E3_On.enabled = true;
+            }
+        }
     }	
 }

@@ -50,6 +50,17 @@ public class MenuTests : GameTest
         Assert.False(Unlocked(4));
         Assert.Equal("   ", LevelStars(4));
         Assert.False(Unlocked(5));
+
+        PlayerPrefs.SetFloat("MaxPuntosNivel5", 500);
+        PlayerPrefs.SetFloat("MaxPuntosNivel6", 1200);
+        PlayerPrefs.SetFloat("MaxPuntosNivel7", 699);
+        Load(1);
+        Assert.True(Unlocked(6));
+        Assert.Equal("**-", LevelStars(6));
+        Assert.True(Unlocked(7));
+        Assert.Equal("---", LevelStars(7));
+        Assert.False(Unlocked(8));
+        Assert.Equal("   ", LevelStars(8));
     }
 
     [Fact]
